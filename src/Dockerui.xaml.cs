@@ -706,7 +706,7 @@ DownloadProgressChangedEventArgs e)
             {
                 if (corelapp.ActiveSelection.Selected == true)
                 {
-                    var shape = corelapp.ActiveSelection.Shapes[0];
+                    var shape = corelapp.ActiveSelection.Shapes[1];
                     MessageBox.Show("power clipe ativado", "alerta");
 
                 }
