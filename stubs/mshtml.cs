@@ -4,7 +4,7 @@ namespace mshtml
 {
     public interface IHTMLElement
     {
-        string innerText { get; set; }
+        string innerText { get; }
 
         void setAttribute(string strAttributeName, object AttributeValue, int lFlags);
 
