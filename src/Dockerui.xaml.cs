@@ -51,6 +51,8 @@ namespace LandeTra
             Grid_Estampas.Visibility = Visibility.Visible;
             Grid_Licenca.Visibility = Visibility.Hidden;
             webbronser1.Visibility = Visibility.Hidden;
+            wc.DownloadProgressChanged += wc_DownloadProgressChanged;
+            wc.DownloadFileCompleted += wc_DownloadFileCompleted;
             senha();
             libera();
             idiomaxxx();
@@ -253,7 +255,14 @@ namespace LandeTra
                 options.Overwrite = true;
                 options.Range = cdrExportRange.cdrAllPages;
 
-                corelapp.ActiveDocument.SaveAs(msgex.FileName, options);
+                try
+                {
+                    corelapp.ActiveDocument.SaveAs(msgex.FileName, options);
+                }
+                catch
+                {
+                    MessageBox.Show(caneca, alerta);
+                }
 
             }
 
@@ -265,7 +274,14 @@ namespace LandeTra
 
         private void btn_imprimir_Click(object sender, RoutedEventArgs e)
         {
-            corelapp.ActiveDocument.PrintSettings.ShowDialog();
+            try
+            {
+                corelapp.ActiveDocument.PrintSettings.ShowDialog();
+            }
+            catch
+            {
+                MessageBox.Show(caneca, alerta);
+            }
         }
 
 
@@ -327,7 +343,6 @@ namespace LandeTra
                         return;
                     }
 
-                    wc.DownloadProgressChanged += wc_DownloadProgressChanged;
                     wc.DownloadFileAsync(
                  new Uri(variavel),
               "C:\\Windows\\Temp\\" + nome);
@@ -393,8 +408,11 @@ DownloadProgressChangedEventArgs e)
         {
 
             progressBar.Value = e.ProgressPercentage;
+        }
 
-            if (progressBar.Value >= 100)
+        private void wc_DownloadFileCompleted(object sender, System.ComponentModel.AsyncCompletedEventArgs e)
+        {
+            if (e.Error == null)
             {
                 progressBar.Value = 0;
                 if (bloqueio == "pegaimagem")
@@ -408,7 +426,6 @@ DownloadProgressChangedEventArgs e)
 
                         try
                         {
-                            Thread.Sleep(9000);
 
 
                             if (nome.Contains("cdr") == true)
@@ -436,10 +453,15 @@ DownloadProgressChangedEventArgs e)
 
                     if (ult_passo == "moldura")
                     {
-
-                        corelapp.ActiveLayer.Import("C:\\Windows\\Temp\\" + nome, cdrFilter.cdrCDR);
-                        corelapp.ActiveSelection.OrderToFront();
-
+                        try
+                        {
+                            corelapp.ActiveLayer.Import("C:\\Windows\\Temp\\" + nome, cdrFilter.cdrCDR);
+                            corelapp.ActiveSelection.OrderToFront();
+                        }
+                        catch
+                        {
+                            MessageBox.Show("Antes de pegar a estampa você precisa de um documento em aberto", alerta);
+                        }
 
                     }
 
@@ -449,9 +471,7 @@ DownloadProgressChangedEventArgs e)
 
                         try
                         {
-                            Thread.Sleep(3000);
                             File.Copy("C:\\Windows\\Temp\\" + nome, "C:\\Windows\\Fonts\\" + nome);
-                            Thread.Sleep(2000);
                             var app = new Shell32.Shell();
                             Folder fonts = app.NameSpace(0x14);
                             fonts.CopyHere("C:\\Windows\\Fonts\\" + nome, Type.Missing);
@@ -628,21 +648,33 @@ DownloadProgressChangedEventArgs e)
         private void btn_cm_Click(object sender, RoutedEventArgs e)
         {
 
-            corelapp.Unit = cdrUnit.cdrCentimeter;
-            corelapp.ActiveDocument.Unit = cdrUnit.cdrCentimeter;
-            MessageBox.Show(caneca, "centimetrer");
+            try
+            {
+                corelapp.Unit = cdrUnit.cdrCentimeter;
+                corelapp.ActiveDocument.Unit = cdrUnit.cdrCentimeter;
+            }
+            catch
+            {
+                MessageBox.Show(caneca, "centimetrer");
+            }
 
         }
 
         private void btn_mm_Click(object sender, RoutedEventArgs e)
         {
 
-            corelapp.Unit = cdrUnit.cdrMillimeter;
-            corelapp.ActiveDocument.Unit = cdrUnit.cdrMillimeter;
+            try
+            {
+                corelapp.Unit = cdrUnit.cdrMillimeter;
+                corelapp.ActiveDocument.Unit = cdrUnit.cdrMillimeter;
+            }
+            catch
+            {
+                MessageBox.Show(caneca, "milimetrer");
+            }
 
             var options = new StructCreateOptionsClass();
             options.Units = cdrUnit.cdrMillimeter;
-            MessageBox.Show(caneca, "milimetrer");
 
         }
 
@@ -654,7 +686,7 @@ DownloadProgressChangedEventArgs e)
             {
                 brasileiro();
             }
-            if (currCulture.Contains("alem"))
+            if (currCulture.Contains("Deutsch"))
             {
                 alemanha();
             }
@@ -662,7 +694,7 @@ DownloadProgressChangedEventArgs e)
             {
                 espanhol();
             }
-            if (currCulture.Contains("ingl"))
+            if (currCulture.Contains("English"))
             {
                 americano();
             }
