@@ -50,7 +50,7 @@ namespace LandeTra
             InitializeComponent();
             Grid_Estampas.Visibility = Visibility.Visible;
             Grid_Licenca.Visibility = Visibility.Hidden;
-            webbronser1.Visibility = Visibility.Hidden;
+            webbrowser_licenca.Visibility = Visibility.Hidden;
             wc.DownloadProgressChanged += wc_DownloadProgressChanged;
             wc.DownloadFileCompleted += wc_DownloadFileCompleted;
             senha();
@@ -74,7 +74,7 @@ namespace LandeTra
             Grid_Licenca.Visibility = Visibility.Hidden;
             Grid_Config.Visibility = Visibility.Hidden;
             Grid_fontes.Visibility = Visibility.Hidden;
-            webronserx.Navigate("http://www.evbetia.example/up/geral2.html");
+            webbrowser_estampas.Navigate("http://www.evbetia.example/up/geral2.html");
 
 
 
@@ -87,7 +87,7 @@ namespace LandeTra
             Grid_Licenca.Visibility = Visibility.Hidden;
             Grid_Config.Visibility = Visibility.Hidden;
             Grid_fontes.Visibility = Visibility.Hidden;
-            webronserx.Navigate("http://www.evbetia.example/up/mol/Molduras.html");
+            webbrowser_estampas.Navigate("http://www.evbetia.example/up/mol/Molduras.html");
 
 
 
@@ -103,7 +103,7 @@ namespace LandeTra
             Grid_Licenca.Visibility = Visibility.Hidden;
             Grid_Config.Visibility = Visibility.Hidden;
             Grid_fontes.Visibility = Visibility.Hidden;
-            webronserx.Navigate("http://www.evbetia.example/up/ace/Acessorios.html");
+            webbrowser_estampas.Navigate("http://www.evbetia.example/up/ace/Acessorios.html");
 
 
 
@@ -116,7 +116,7 @@ namespace LandeTra
             Grid_Licenca.Visibility = Visibility.Hidden;
             Grid_Config.Visibility = Visibility.Hidden;
             Grid_fontes.Visibility = Visibility.Hidden;
-            webronserx.Navigate("http://www.google.com");
+            webbrowser_estampas.Navigate("http://www.google.com");
 
 
         }
@@ -142,7 +142,7 @@ namespace LandeTra
             Grid_Licenca.Visibility = Visibility.Hidden;
             Grid_Config.Visibility = Visibility.Hidden;
             Grid_fontes.Visibility = Visibility.Hidden;
-            webronserx.Navigate("http://www.evbetia.example/up/cos/Costuras.html");
+            webbrowser_estampas.Navigate("http://www.evbetia.example/up/cos/Costuras.html");
         }
 
         private void btn_licenca(object sender, RoutedEventArgs e)
@@ -154,7 +154,7 @@ namespace LandeTra
             Grid_Config.Visibility = Visibility.Hidden;
             Grid_fontes.Visibility = Visibility.Hidden;
 
-            webbronser1.Navigate(new Uri("http://jalvador.example/pedido.aspx", UriKind.RelativeOrAbsolute));
+            webbrowser_licenca.Navigate(new Uri("http://jalvador.example/pedido.aspx", UriKind.RelativeOrAbsolute));
 
 
         }
@@ -319,7 +319,7 @@ namespace LandeTra
                     else
 
                     {
-                        HTMLDocument doc = (HTMLDocument)webronserx.Document;
+                        HTMLDocument doc = (HTMLDocument)webbrowser_estampas.Document;
                         IHTMLElement el = doc.getElementById("src");
 
                         variavel = el.innerText.ToString();
@@ -376,7 +376,7 @@ namespace LandeTra
                 }
                 else
                 {
-                    webronserx.GoBack();
+                    webbrowser_estampas.GoBack();
 
                 }
             }
@@ -878,7 +878,7 @@ DownloadProgressChangedEventArgs e)
             catch (Exception)
             {
                 MessageBox.Show("Erro ao salvar seus dados entre em contato pelo whatsapp +55 (11) 90000-0000 informe o seu nome para liberar a licença", "Mockup UP");
-                webbronser1.Navigate(new Uri("http://jalvador.example/pedido.aspx", UriKind.RelativeOrAbsolute));
+                webbrowser_licenca.Navigate(new Uri("http://jalvador.example/pedido.aspx", UriKind.RelativeOrAbsolute));
 
             }
             finally
@@ -890,7 +890,7 @@ DownloadProgressChangedEventArgs e)
         private void btn_salvar_Click(object sender, RoutedEventArgs e)
         {
 
-            mshtml.IHTMLDocument3 doc = (mshtml.IHTMLDocument3)webbronser1.Document;
+            mshtml.IHTMLDocument3 doc = (mshtml.IHTMLDocument3)webbrowser_licenca.Document;
             if (tb_nome2.Text != "")
             {
                 if (tb_whats2.Text != "")
