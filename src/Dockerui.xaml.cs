@@ -55,11 +55,11 @@ namespace LandeTra
             wc.DownloadFileCompleted += wc_DownloadFileCompleted;
             senha();
             libera();
-            idiomaxxx();
+            idioma();
         }
 
         private Corel.Interop.VGCore.Application corelapp;
-        private string variavel;
+        private string endereco;
         private double x2;
         private string x4;
         private string senha3;
@@ -203,9 +203,9 @@ namespace LandeTra
 
         private void btn_salvaas_Click(object sender, RoutedEventArgs e)
         {
-            SaveFileDialog msgex = new SaveFileDialog();
-            msgex.Filter = "Arquivos do CorelDraw (*.cdr)|*.cdr|Todos (*.*)|*.*";
-            if (msgex.ShowDialog() == true)
+            SaveFileDialog dialogo = new SaveFileDialog();
+            dialogo.Filter = "Arquivos do CorelDraw (*.cdr)|*.cdr|Todos (*.*)|*.*";
+            if (dialogo.ShowDialog() == true)
             {
 
 
@@ -257,7 +257,7 @@ namespace LandeTra
 
                 try
                 {
-                    corelapp.ActiveDocument.SaveAs(msgex.FileName, options);
+                    corelapp.ActiveDocument.SaveAs(dialogo.FileName, options);
                 }
                 catch
                 {
@@ -308,12 +308,12 @@ namespace LandeTra
 
 
 
-                        variavel = el.innerText.ToString();
-                        variavel = variavel.Replace("evbetia", "zaltadex");
-                        variavel = variavel.Replace("bx", "");
-                        variavel = variavel.Replace("png", "ttf");
-                        string[] bol = variavel.Split('/');
-                        nome = bol[5];
+                        endereco = el.innerText.ToString();
+                        endereco = endereco.Replace("evbetia", "zaltadex");
+                        endereco = endereco.Replace("bx", "");
+                        endereco = endereco.Replace("png", "ttf");
+                        string[] partes = endereco.Split('/');
+                        nome = partes[5];
 
                     }
                     else
@@ -322,17 +322,17 @@ namespace LandeTra
                         HTMLDocument doc = (HTMLDocument)webbrowser_estampas.Document;
                         IHTMLElement el = doc.getElementById("src");
 
-                        variavel = el.innerText.ToString();
-                        variavel = variavel.Replace("evbetia", "zaltadex");
-                        variavel = variavel.Replace("bx", "");
-                        if (variavel.Contains("mck"))
+                        endereco = el.innerText.ToString();
+                        endereco = endereco.Replace("evbetia", "zaltadex");
+                        endereco = endereco.Replace("bx", "");
+                        if (endereco.Contains("mck"))
                         {
-                            nome = variavel.Substring(variavel.Length - 9);
+                            nome = endereco.Substring(endereco.Length - 9);
                         }
                         else
                         {
-                            variavel = variavel.Replace("png", "cdr");
-                            nome = variavel.Substring(variavel.Length - 9);
+                            endereco = endereco.Replace("png", "cdr");
+                            nome = endereco.Substring(endereco.Length - 9);
                         }
                     }
 
@@ -344,7 +344,7 @@ namespace LandeTra
                     }
 
                     wc.DownloadFileAsync(
-                 new Uri(variavel),
+                 new Uri(endereco),
               "C:\\Windows\\Temp\\" + nome);
                 }
             }
@@ -678,7 +678,7 @@ DownloadProgressChangedEventArgs e)
 
         }
 
-        private void idiomaxxx()
+        private void idioma()
         {
             string currCulture = System.Threading.Thread.CurrentThread.CurrentCulture.NativeName;
 
