@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Mail;
-using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows;
@@ -15,7 +14,6 @@ using Shell32;
 using System.Xml;
 using System.Xml.Linq;
 using mshtml;
-using System.Windows.Input;
 
 
 
@@ -24,8 +22,6 @@ namespace LandeTra
 
     public partial class DockerUI : UserControl
     {
-        Corel.Interop.VGCore.Application corelApp;
-
         public string alerta;
         public string mensagem_font_nok;
         public string mensagem_font_ok;
@@ -308,7 +304,7 @@ namespace LandeTra
 
 
 
-                        endereco = el.innerText.ToString();
+                        endereco = el.innerText;
                         endereco = endereco.Replace("evbetia", "zaltadex");
                         endereco = endereco.Replace("bx", "");
                         endereco = endereco.Replace("png", "ttf");
@@ -322,7 +318,7 @@ namespace LandeTra
                         HTMLDocument doc = (HTMLDocument)webbrowser_estampas.Document;
                         IHTMLElement el = doc.getElementById("src");
 
-                        endereco = el.innerText.ToString();
+                        endereco = el.innerText;
                         endereco = endereco.Replace("evbetia", "zaltadex");
                         endereco = endereco.Replace("bx", "");
                         if (endereco.Contains("mck"))
@@ -672,9 +668,6 @@ DownloadProgressChangedEventArgs e)
             {
                 MessageBox.Show(caneca, "milimetrer");
             }
-
-            var options = new StructCreateOptionsClass();
-            options.Units = cdrUnit.cdrMillimeter;
 
         }
 

@@ -196,9 +196,4 @@ namespace Corel.Interop.VGCore
         public bool Overwrite { get; set; }
         public cdrExportRange Range { get; set; }
     }
-
-    public class StructCreateOptionsClass
-    {
-        public cdrUnit Units { get; set; }
-    }
 }
