@@ -834,7 +834,7 @@ DownloadProgressChangedEventArgs e)
 
 
 
-        private void bv_verifica_Click(object sender, RoutedEventArgs e)
+        private void btn_verifica_Click(object sender, RoutedEventArgs e)
         {
 
             senha();
